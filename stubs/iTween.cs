@@ -7,7 +7,7 @@ using UnityEngine;
 public class iTween : MonoBehaviour {
 	public enum EaseType { linear, easeOutBounce, easeInBounce, easeOutElastic }
 
-	public enum LoopType { none, pingPong }
+	public enum LoopType { pingPong }
 
 	string kind;
 	Hashtable args;
@@ -82,7 +82,7 @@ public class iTween : MonoBehaviour {
 		} else {
 			elapsed += Time.deltaTime;
 		}
-		bool pingPong = args ["looptype"] is LoopType && (LoopType) args ["looptype"] == LoopType.pingPong;
+		bool pingPong = Equals (args ["looptype"], LoopType.pingPong);
 		float t = time <= 0 ? 1 : elapsed / time;
 		if (pingPong) {
 			t %= 2;
