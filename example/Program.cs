@@ -58,19 +58,19 @@ public static class Program {
 		if (words.Length == 0)
 			return;
 		switch (words [0]) {
-		case "tap":
+		case "tap" when words.Length > 1:
 			Tap (words [1]);
 			Application.Frame (0);
 			break;
-		case "drag":
+		case "drag" when words.Length > 3:
 			Drag (GameObject.Find (words [1]), new Vector3 (Number (words [2]), Number (words [3]), 0));
 			Application.Frame (0);
 			break;
-		case "wait":
+		case "wait" when words.Length > 1:
 			for (int frames = (int) Math.Round (Number (words [1]) / 0.02f); frames > 0; frames--)
 				Application.Frame (0.02f);
 			break;
-		case "look":
+		case "look" when words.Length > 1:
 			Console.WriteLine (Look (words [1]));
 			break;
 		default:
