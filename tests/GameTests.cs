@@ -69,7 +69,7 @@ public class GameTests {
 	[InlineData ("5", "level 7", "holder5")]
 	[InlineData ("6", "level 8", "holder6")]
 	public void DecoratingKeepsOnlyTheChoiceForTheNextLevel (string level, string next, string holder) {
-		string output = Play (level, "tap cake", "wait 1", "tap cs4", "tap candle", "wait 1", "tap ms7", "tap fruit", "wait 1",
+		string output = Play (level, "tap cake", "wait 1", "tap up", "wait 1", "tap up", "wait 1", "tap cs4", "tap candle", "wait 1", "tap ms2", "tap fruit", "wait 1",
 			"tap fs2", "wait 1", "look next", "tap next", "look cb4", "look next");
 		Assert.Contains ("next position (3.89, -2.41)", output);
 		Assert.EndsWith (next + Environment.NewLine

@@ -32,9 +32,9 @@ public class scene5 : MonoBehaviour {
 
         GameObject.Find("cs1").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("cs2").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("cs3").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("cs4").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("cs5").GetComponent<tk2dButton>().enabled = true;
+        GameObject.Find("cs3").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("cs4").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("cs5").GetComponent<tk2dButton>().enabled = false;
 
         GameObject.Find("cs1").transform.localPosition = new Vector2(transform.localPosition.x, 0.65f);
         GameObject.Find("cs2").transform.localPosition = new Vector2(transform.localPosition.x, -0.65f);
@@ -62,11 +62,11 @@ public class scene5 : MonoBehaviour {
 
         GameObject.Find("ms1").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("ms2").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("ms3").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("ms4").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("ms5").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("ms6").GetComponent<tk2dButton>().enabled = true;
-        GameObject.Find("ms7").GetComponent<tk2dButton>().enabled = true;
+        GameObject.Find("ms3").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("ms4").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("ms5").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("ms6").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("ms7").GetComponent<tk2dButton>().enabled = false;
 
         GameObject.Find("ms1").transform.localPosition = new Vector2(transform.localPosition.x, 0.7f);
         GameObject.Find("ms2").transform.localPosition = new Vector2(transform.localPosition.x, -0.7f);
