@@ -69,8 +69,8 @@ public class GameTests {
 	[InlineData ("5", "level 7", "holder5")]
 	[InlineData ("6", "level 8", "holder6")]
 	public void DecoratingKeepsOnlyTheChoiceForTheNextLevel (string level, string next, string holder) {
-		string output = Play (level, "tap cake", "wait 1", "tap up", "wait 1", "tap up", "wait 1", "tap cs4", "tap candle", "wait 1", "tap ms2", "tap fruit", "wait 1",
-			"tap fs2", "wait 1", "look next", "tap next", "look cb4", "look next");
+		string output = Play (level, "tap cake", "wait 1", "tap up", "wait 1", "tap up", "wait 1", "tap cs4", "tap candle", "wait 1",
+			"tap ms2", "tap fruit", "wait 1", "tap fs2", "wait 1", "look next", "tap next", "look cb4", "look next");
 		Assert.Contains ("next position (3.89, -2.41)", output);
 		Assert.EndsWith (next + Environment.NewLine
 			+ "cb4 position (0.00, 0.00) rotation (0.00, 0.00, 0.00) scale (1.00, 1.00) alpha 1.00 button on parent " + holder + " text \"\"" + Environment.NewLine
